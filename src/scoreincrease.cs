@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using System;
  
 public class scoreincrease : MonoBehaviour {
-    public int score;
+    public static int score;
 	public Text scoreText;
 
     void Start()

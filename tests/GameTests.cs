@@ -55,4 +55,17 @@ public class GameTests : Scene
 		Admob.C1.showInterstitial();
 		Assert.Equal(3, output.ToString().Split("shown").Length);
 	}
+
+	[Fact]
+	public void ScoreCountsEveryPickupThePlayerTouches()
+	{
+		Collide(ground, pickup);
+		Assert.Contains(pickup, GameObject.scene);
+		Assert.Equal("0", scoreText.text);
+		Collide(player, pickup);
+		Collide(player, pickup2);
+		Assert.Equal("2", scoreText.text);
+		Assert.DoesNotContain(pickup, GameObject.scene);
+		Assert.DoesNotContain(pickup2, GameObject.scene);
+	}
 }
