@@ -65,7 +65,6 @@ public class Scene
 				o.SendMessage(message);
 	}
 
-	// Both objects get the message, each with the other.
 	public void Collide(GameObject a, GameObject b, string message = "OnCollisionEnter2D")
 	{
 		a.SendMessage(message, new Collision2D { gameObject = b });

@@ -33,6 +33,7 @@ public class Admob : MonoBehaviour
 
     private void Interstitial_OnAdClosed(object sender, EventArgs e)
     {
+        interstitial.Destroy();
         RequestInterstitial();
     }
 }

@@ -9,6 +9,7 @@ namespace GoogleMobileAds.Api
 		public event EventHandler OnAdClosed;
 		public void LoadAd(AdRequest request) => loaded = true;
 		public bool IsLoaded() => loaded;
+		public void Destroy() { }
 
 		public void Show()
 		{
