@@ -36,11 +36,9 @@ public class Buttons : MonoBehaviour
 
         if (right == true)
         {
-            GameObject movement;
-            movement = GameObject.FindGameObjectWithTag("player");
+            GameObject player = GameObject.FindGameObjectWithTag("player");
             // Moves 7 units per second at any frame rate. At 60 fps, each frame moves about 0.117.
-            Vector2 movement2 = new Vector2(7 * Time.deltaTime, 0);
-            movement.transform.Translate(movement2);
+            player.transform.Translate(new Vector2(7 * Time.deltaTime, 0));
 
         }
         if (jump == true && pm.grounded == true)
