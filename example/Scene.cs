@@ -55,7 +55,7 @@ public class Scene
 		Collide(player, pickup);
 		Collide(player, pickup2);
 		Debug.Log("score: " + scoreText.text);
-		Admob.C1.showInterstitial();
+		Admob.instance.showInterstitial();
 	}
 
 	public void Send(string message, int frames = 1)

@@ -3,11 +3,11 @@ using UnityEngine;
 using GoogleMobileAds.Api;
 public class Admob : MonoBehaviour
 {
-    public static Admob C1;
+    public static Admob instance;
     InterstitialAd interstitial;
     void Awake()
     {
-        C1 = this;
+        instance = this;
     }
     void Start()
     {

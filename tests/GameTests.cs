@@ -51,8 +51,8 @@ public class GameTests : Scene
 	{
 		var output = new System.IO.StringWriter();
 		System.Console.SetOut(output);
-		Admob.C1.showInterstitial();
-		Admob.C1.showInterstitial();
+		Admob.instance.showInterstitial();
+		Admob.instance.showInterstitial();
 		Assert.Equal(3, output.ToString().Split("shown").Length);
 	}
 
